@@ -1,0 +1,11 @@
+namespace TradingReference
+{
+        /// <summary>
+        /// Marks whether a trade was made in the pit or electronically.
+        /// </summary>
+        public enum TimeType
+        {
+            PIT,
+            ELECTRONIC
+        }
+}
