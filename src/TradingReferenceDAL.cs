@@ -15,7 +15,7 @@ namespace TradingReference
         /// </summary>
         public static Ticker FillReferenceData(Ticker t)
         {
-            string connectionString = "server=dbserver.example\\;Initial Catalog=tradingRef;User ID=<db_user>;Password=<db_password>;";
+            string connectionString = Properties.Settings.Default.tradingRefConnectionString;
             SqlConnection conn = new SqlConnection(connectionString);
             conn.Open();
 
@@ -75,7 +75,7 @@ namespace TradingReference
         /// </summary>
         public static string GetFidessaIrregularTicker(Ticker t)
         {
-            string connectionString = "server=dbserver.example\\;Initial Catalog=tradingRef;User ID=<db_user>;Password=<db_password>;";
+            string connectionString = Properties.Settings.Default.tradingRefConnectionString;
             SqlConnection conn = new SqlConnection(connectionString);
             conn.Open();
 
@@ -103,7 +103,7 @@ namespace TradingReference
         /// </summary>
         public static string GetExchange(string commo)
         {
-            string connectionString = "server=dbserver.example\\;Initial Catalog=tradingRef;User ID=<db_user>;Password=<db_password>;";
+            string connectionString = Properties.Settings.Default.tradingRefConnectionString;
             SqlConnection conn = new SqlConnection(connectionString);
             conn.Open();
 
@@ -131,7 +131,7 @@ namespace TradingReference
         /// </summary>
         public static List<TradingHourRow> BuildTradingHourList()
         {
-            string connectionString = "server=dbserver.example\\;Initial Catalog=trading;User ID=<db_user>;Password=<db_password>;";
+            string connectionString = Properties.Settings.Default.tradingConnectionString;
             SqlConnection conn = new SqlConnection(connectionString);
             conn.Open();
 

@@ -15,7 +15,7 @@ namespace TradingReference
         /// </summary>
         public static Ticker FillTickerValues(Ticker t)
         {
-            string connectionString = "server=dbserver.example\\;Initial Catalog=trading;User ID=<db_user>;Password=<db_password>;";
+            string connectionString = Properties.Settings.Default.tradingConnectionString;
             SqlConnection conn = new SqlConnection(connectionString);
             conn.Open();
 
@@ -54,7 +54,7 @@ namespace TradingReference
         /// </summary>
         public static DataTable GetTradingUniverseAll()
         {
-            string connectionString = "server=dbserver.example\\;Initial Catalog=trading;User ID=<db_user>;Password=<db_password>;";
+            string connectionString = Properties.Settings.Default.tradingConnectionString;
             SqlConnection conn = new SqlConnection(connectionString);
             conn.Open();
 
