@@ -1,0 +1,88 @@
+using System;
+using System.Configuration;
+using System.Data.SqlClient;
+using System.IO;
+using System.Linq;
+using SqlServerStandIn;
+using Xunit;
+
+namespace TradingReference.Tests
+{
+    /// <summary>
+    /// Starts the SQL Server stand-in in this process on a free port, with a fresh data folder and
+    /// the schema from src/DAL, and points the library's two connection settings at it. It seeds
+    /// corn (C) futures and calls on CBT, whose order-system exchange is CM.
+    /// </summary>
+    public class Database : IDisposable
+    {
+        readonly SqlServer server;
+        readonly string data = Path.Combine(Path.GetTempPath(), "TradingReference.Tests." + Guid.NewGuid().ToString("N"));
+        public readonly string Trading, TradingRef;
+
+        public Database()
+        {
+            string root = AppDomain.CurrentDomain.BaseDirectory;
+            while (!Directory.Exists(Path.Combine(root, "src", "DAL")))
+                root = Path.GetDirectoryName(root.TrimEnd(Path.DirectorySeparatorChar));
+            server = new SqlServer(0, data, Path.Combine(root, "src", "DAL"));
+            server.Start();
+            string prefix = "Data Source=127.0.0.1," + server.Port + ";User ID=test;Password=test;Initial Catalog=";
+            Trading = prefix + "trading";
+            TradingRef = prefix + "tradingRef";
+
+            ApplicationSettingsBase settings = (ApplicationSettingsBase)typeof(Ticker).Assembly
+                .GetType("TradingReference.Properties.Settings").GetProperty("Default").GetValue(null);
+            settings["tradingConnectionString"] = Trading;
+            settings["tradingRefConnectionString"] = TradingRef;
+
+            foreach (string[] e in new[] { new[] { "CBT", "CM", "America/Chicago" }, new[] { "ICE", "IP", "Europe/London" } })
+                Insert(TradingRef, "tradingReferenceExchange", "code, fidessa_exchange, Timezone", e);
+            Commodity("C ", "Future", "CBT", "ZC");
+            Commodity("C ", "Call Option", "CBT", "ZC");
+            Universe("CH5", "CH25", "C ", "Future", "H", "2025");
+            Universe("CK5", "CK25", "C ", "Future", "K", "2025");
+            Universe("CH5C 450", "CH25C 450", "C ", "Call Option", "H", "2025");
+        }
+
+        /// <summary>Inserts one row with parameterized SQL through SqlClient.</summary>
+        public void Insert(string connectionString, string table, string columns, params object[] values)
+        {
+            using (SqlConnection conn = new SqlConnection(connectionString))
+            {
+                conn.Open();
+                SqlCommand cmd = new SqlCommand("INSERT INTO " + table + " (" + columns + ") VALUES (" +
+                    string.Join(", ", values.Select((v, i) => "@p" + i)) + ")", conn);
+                for (int i = 0; i < values.Length; i++)
+                    cmd.Parameters.AddWithValue("@p" + i, values[i] ?? DBNull.Value);
+                cmd.ExecuteNonQuery();
+            }
+        }
+
+        /// <summary>A tradingReferenceCommodity row with the factors that FillReferenceData reads.</summary>
+        public void Commodity(string commodity, string instrument, string exchange, string fim, string extension = "Comdty")
+        {
+            Insert(TradingRef, "tradingReferenceCommodity",
+                "commodity, extension, instrument, exchange, fim, fidessa_price_factor, glFactor, ValueOf1Point, tickSize, fidessa_strike_precision",
+                commodity, extension, instrument, exchange, fim, 100m, 50m, "50", "0.25", 1m);
+        }
+
+        /// <summary>A tblTradingUniverse row.</summary>
+        public void Universe(string oneDigit, string twoDigit, string commodity, string instrument, string month, string year)
+        {
+            Insert(Trading, "tblTradingUniverse", "contract_onedigit, contract_twodigit, commodity, extension, instrument, month, year",
+                oneDigit, twoDigit, commodity, "Comdty", instrument, month, year);
+        }
+
+        public void Dispose()
+        {
+            SqlConnection.ClearAllPools();
+            server.Stop();
+            Directory.Delete(data, true);
+        }
+    }
+
+    [CollectionDefinition("Database")]
+    public class DatabaseCollection : ICollectionFixture<Database>
+    {
+    }
+}
