@@ -11,7 +11,8 @@ namespace TradingReference.Tests
     /// <summary>
     /// Starts the SQL Server stand-in in this process on a free port, with a fresh data folder and
     /// the schema from src/DAL, and points the library's two connection settings at it. It seeds
-    /// corn (C) futures and calls on CBT, whose order-system exchange is CM.
+    /// corn (C) futures and calls on CBT, whose order-system exchange is CM, and the fixing times
+    /// of wheat (W, Chicago), Brent (B, London) and X, whose exchange has no row.
     /// </summary>
     public class Database : IDisposable
     {
@@ -42,6 +43,9 @@ namespace TradingReference.Tests
             Universe("CH5", "CH25", "C ", "Future", "H", "2025");
             Universe("CK5", "CK25", "C ", "Future", "K", "2025");
             Universe("CH5C 450", "CH25C 450", "C ", "Call Option", "H", "2025");
+            Commodity("W ", "Future", "CBT", "ZW", close: "13:20", fixings: "13:15, close(B Comdty Future)-5, close(B Comdty)");
+            Commodity("B ", "Future", "ICE", "B", close: "19:30");
+            Commodity("X ", "Future", "NOROW", "X", fixings: "12:00");
         }
 
         /// <summary>Inserts one row with parameterized SQL through SqlClient.</summary>
@@ -59,11 +63,12 @@ namespace TradingReference.Tests
         }
 
         /// <summary>A tradingReferenceCommodity row with the factors that FillReferenceData reads.</summary>
-        public void Commodity(string commodity, string instrument, string exchange, string fim, string extension = "Comdty")
+        public void Commodity(string commodity, string instrument, string exchange, string fim, string extension = "Comdty",
+                              string close = null, string fixings = null)
         {
             Insert(TradingRef, "tradingReferenceCommodity",
-                "commodity, extension, instrument, exchange, fim, fidessa_price_factor, glFactor, ValueOf1Point, tickSize, fidessa_strike_precision",
-                commodity, extension, instrument, exchange, fim, 100m, 50m, "50", "0.25", 1m);
+                "commodity, extension, instrument, exchange, fim, fidessa_price_factor, glFactor, ValueOf1Point, tickSize, fidessa_strike_precision, regular_local_close_time, fixing_time",
+                commodity, extension, instrument, exchange, fim, 100m, 50m, "50", "0.25", 1m, close, fixings);
         }
 
         /// <summary>A tblTradingUniverse row.</summary>
