@@ -201,7 +201,7 @@ namespace TradingReference
                     return tck;
                 }
                 else
-                    return ticker + separate + instrumenttype + Leg1.FIM + separate + Leg2.ticker + period + exchange;
+                    return ticker + separate + instrumenttype + Leg1.ticker + separate + Leg2.ticker + period + exchange;
             }
             else
             {
@@ -268,8 +268,9 @@ namespace TradingReference
                         {
                             // On "IP" the month steps back once more, so the letter is two months
                             // before the contract month. For example, contract "K" (May) gives the
-                            // put letter for March.
-                            mapping = MonthMapping.GetMonthAlphabetFuture(fidessaCode - 1);
+                            // put letter for March, and "G" (February) December of the prior year.
+                            mapping = MonthMapping.GetMonthAlphabetFuture(fidessaCode == 1 ? 12 : fidessaCode - 1);
+                            if (fidessaCode == 1) fidessaCodeYear--;
                             //IPE Flavor
                             return ticker + Month + (Year % 10).ToString() + separate + instrumenttype +
                                 Convert.ToInt32(Strike*Convert.ToDecimal(Math.Pow(Convert.ToDouble(10),
@@ -293,7 +294,8 @@ namespace TradingReference
                     {
                         if (exchange == "IP")
                         {
-                            mapping = MonthMapping.GetMonthAlphabetFuture(fidessaCode - 1);
+                            mapping = MonthMapping.GetMonthAlphabetFuture(fidessaCode == 1 ? 12 : fidessaCode - 1);
+                            if (fidessaCode == 1) fidessaCodeYear--;
                             //IPE Flavor
                             return ticker + Month + (Year % 10).ToString() + separate + instrumenttype +
                                 Convert.ToInt32(Strike*Convert.ToDecimal(Math.Pow(Convert.ToDouble(10),

@@ -11,7 +11,8 @@ namespace TradingReference.Tests
     /// <summary>
     /// Starts the SQL Server stand-in in this process on a free port, with a fresh data folder and
     /// the schema from src/DAL, and points the library's two connection settings at it. It seeds
-    /// corn (C) futures and calls on CBT, whose order-system exchange is CM, and the fixing times
+    /// the exchanges (those other than CBT and ICE under their order-system codes), corn (C)
+    /// futures and calls on CBT, whose order-system exchange is CM, and the fixing times
     /// of wheat (W, Chicago), Brent (B, London) and X, whose exchange has no row.
     /// </summary>
     public class Database : IDisposable
@@ -38,6 +39,8 @@ namespace TradingReference.Tests
 
             foreach (string[] e in new[] { new[] { "CBT", "CM", "America/Chicago" }, new[] { "ICE", "IP", "Europe/London" } })
                 Insert(TradingRef, "tradingReferenceExchange", "code, fidessa_exchange, Timezone", e);
+            foreach (string code in new[] { "LX", "SHFE", "ZCE", "TCE", "LI", "XX" })
+                Insert(TradingRef, "tradingReferenceExchange", "code, fidessa_exchange, Timezone", code, code, "Asia/Shanghai");
             Commodity("C ", "Future", "CBT", "ZC");
             Commodity("C ", "Call Option", "CBT", "ZC");
             Universe("CH5", "CH25", "C ", "Future", "H", "2025");

@@ -6,6 +6,13 @@ namespace TradingReference.Tests
     [Collection("Database")]
     public class TickerTests
     {
+        readonly Database db;
+
+        public TickerTests(Database db)
+        {
+            this.db = db;
+        }
+
         [Fact]
         public void FutureAndOptionAreFilledFromUniverseAndReference()
         {
@@ -50,6 +57,19 @@ namespace TradingReference.Tests
             Assert.True(spread.Spread);
             Assert.Equal(("CK5", "CK25", "K", 2026, "ZC"),
                          (spread.Leg2.ticker, spread.Leg2.Ticker_TwoDigit, spread.Leg2.Month, spread.Leg2.Year, spread.Leg2.FIM));
+        }
+
+        [Fact]
+        public void TickersAreEqualByTickerTextWhateverTheExtension()
+        {
+            db.Commodity("C ", "Future", "CBT", "ZC", extension: "Index");
+            Ticker comdty = new Ticker("CH5 Comdty"), index = new Ticker("CH5", "Index", "Future", "C ", "CH25", "H", "2025");
+            Ticker may = new Ticker("CK5 Comdty");
+
+            Assert.True(comdty == index && comdty.Equals(index) && !(comdty != index));
+            Assert.True(comdty != may && !comdty.Equals(may));
+            Assert.False(comdty == null || null == comdty);
+            Assert.True((Ticker)null == null);
         }
     }
 }
