@@ -206,7 +206,6 @@ namespace SqlServerStandIn
             {
                 case 0x26: // INTN
                 case 0x68: // BITN
-                case 0x6D: // FLTN
                 case 0x6F: // DATETIMN
                 case 0x24: // GUID
                     {
@@ -218,14 +217,10 @@ namespace SqlServerStandIn
                             return b[0] != 0;
                         if (type == 0x24)
                             return new Guid(b);
-                        if (type == 0x6D)
-                            return b.Length == 4 ? BitConverter.ToSingle(b, 0) : BitConverter.ToDouble(b, 0);
                         if (type == 0x6F)
-                            return b.Length == 4 ? new DateTime(1900, 1, 1).AddDays(BitConverter.ToUInt16(b, 0)).AddMinutes(BitConverter.ToUInt16(b, 2))
-                                                 : new SqlDateTime(BitConverter.ToInt32(b, 0), BitConverter.ToInt32(b, 4)).Value;
-                        return b.Length == 1 ? b[0] : b.Length == 2 ? BitConverter.ToInt16(b, 0) : b.Length == 4 ? BitConverter.ToInt32(b, 0) : (object)BitConverter.ToInt64(b, 0);
+                            return new SqlDateTime(BitConverter.ToInt32(b, 0), BitConverter.ToInt32(b, 4)).Value;
+                        return BitConverter.ToInt32(b, 0);
                     }
-                case 0x6A: // DECIMALN
                 case 0x6C: // NUMERICN
                     {
                         r.ReadByte();
@@ -240,21 +235,18 @@ namespace SqlServerStandIn
                         return new SqlDecimal(precision, scale, positive, data).Value;
                     }
                 case 0xE7: // NVARCHAR
-                case 0xEF: // NCHAR
                 case 0xA7: // VARCHAR
-                case 0xAF: // CHAR
                     {
                         ushort max = r.ReadUInt16();
                         r.ReadBytes(5);
                         byte[] b = max == 0xFFFF ? ReadPlp(r) : ReadBytes(r, r.ReadUInt16(), 0xFFFF);
-                        return Text(b, type == 0xE7 || type == 0xEF);
+                        return Text(b, type == 0xE7);
                     }
                 case 0x63: // NTEXT
-                case 0x23: // TEXT
                     {
                         r.ReadInt32();
                         r.ReadBytes(5);
-                        return Text(ReadBytes(r, r.ReadInt32(), -1), type == 0x63);
+                        return Text(ReadBytes(r, r.ReadInt32(), -1), true);
                     }
                 default:
                     throw new NotSupportedException("TDS parameter type 0x" + type.ToString("X2"));
@@ -432,9 +424,9 @@ namespace SqlServerStandIn
         static string Translate(string statement)
         {
             statement = Regex.Replace(statement, "@@ROWCOUNT", "changes()", RegexOptions.IgnoreCase);
-            Match top = Regex.Match(statement, @"^\s*SELECT\s+(DISTINCT\s+)?TOP\s*\(\s*([^)\s]+)\s*\)", RegexOptions.IgnoreCase);
+            Match top = Regex.Match(statement, @"^\s*SELECT\s+TOP\s*\(\s*([^)\s]+)\s*\)", RegexOptions.IgnoreCase);
             if (top.Success)
-                statement = "SELECT " + top.Groups[1].Value + statement.Substring(top.Length) + " LIMIT " + top.Groups[2].Value;
+                statement = "SELECT " + statement.Substring(top.Length) + " LIMIT " + top.Groups[1].Value;
             return statement;
         }
 
@@ -465,9 +457,7 @@ namespace SqlServerStandIn
                 switch (columns[i].Kind)
                 {
                     case 'i': w.Write(new byte[] { 0x26, 4 }); break;
-                    case 'l': w.Write(new byte[] { 0x26, 8 }); break;
                     case 'b': w.Write(new byte[] { 0x68, 1 }); break;
-                    case 'f': w.Write(new byte[] { 0x6D, 8 }); break;
                     case 't': w.Write(new byte[] { 0x6F, 8 }); break;
                     case 'g': w.Write(new byte[] { 0x24, 16 }); break;
                     case 'd': w.Write(new byte[] { 0x6A, 17, columns[i].Precision, columns[i].Scale }); break;
@@ -501,8 +491,6 @@ namespace SqlServerStandIn
                 c.Kind = 's';
             else if (d.StartsWith("BIT") || d.StartsWith("BOOL"))
                 c.Kind = 'b';
-            else if (d.StartsWith("BIGINT"))
-                c.Kind = 'l';
             else if (d.Contains("INT"))
                 c.Kind = 'i';
             else if (d.StartsWith("DECIMAL") || d.StartsWith("NUMERIC"))
@@ -518,15 +506,11 @@ namespace SqlServerStandIn
                 c.Kind = 't';
             else if (d.Contains("UNIQUEIDENTIFIER"))
                 c.Kind = 'g';
-            else if (d.Contains("REAL") || d.Contains("FLOA") || d.Contains("DOUB"))
-                c.Kind = 'f';
             else if (values.Count > 0)
             {
                 object v = values[0];
                 if (v is long || v is int)
-                    c.Kind = values.All(x => Convert.ToInt64(x) >= int.MinValue && Convert.ToInt64(x) <= int.MaxValue) ? 'i' : 'l';
-                else if (v is double)
-                    c.Kind = 'f';
+                    c.Kind = 'i';
                 else if (v is bool)
                     c.Kind = 'b';
                 else if (v is DateTime)
@@ -556,9 +540,7 @@ namespace SqlServerStandIn
             switch (column.Kind)
             {
                 case 'i': w.Write((byte)4); w.Write(Convert.ToInt32(value)); break;
-                case 'l': w.Write((byte)8); w.Write(Convert.ToInt64(value)); break;
                 case 'b': w.Write((byte)1); w.Write(Convert.ToBoolean(value) ? (byte)1 : (byte)0); break;
-                case 'f': w.Write((byte)8); w.Write(Convert.ToDouble(value)); break;
                 case 't':
                     SqlDateTime time = new SqlDateTime(Convert.ToDateTime(value));
                     w.Write((byte)8);
