@@ -486,7 +486,6 @@ namespace SqlServerStandIn
         {
             string d = (declared ?? "").ToUpperInvariant();
             Column c = new Column { Kind = 's', Precision = 18, Scale = 0 };
-            Match size = Regex.Match(d, @"\(\s*(\d+)\s*(?:,\s*(\d+)\s*)?\)");
             if (d.Contains("CHAR") || d.Contains("TEXT") || d.Contains("CLOB"))
                 c.Kind = 's';
             else if (d.StartsWith("BIT") || d.StartsWith("BOOL"))
@@ -496,6 +495,7 @@ namespace SqlServerStandIn
             else if (d.StartsWith("DECIMAL") || d.StartsWith("NUMERIC"))
             {
                 c.Kind = 'd';
+                Match size = Regex.Match(d, @"\(\s*(\d+)\s*(?:,\s*(\d+)\s*)?\)");
                 if (size.Success)
                 {
                     c.Precision = byte.Parse(size.Groups[1].Value);
