@@ -37,6 +37,8 @@ namespace TradingReference
             da.Fill(tab);
             da.Dispose();
 
+            conn.Close();
+
             if (tab.Rows.Count == 0)
                 throw new Exception("Ticker " + t.Input + " not found in Trading Universe");
             if (tab.Rows.Count > 1)
@@ -61,10 +63,6 @@ namespace TradingReference
             }
             catch { }
 
-            // Any throw above skips this Close, so the connection stays open until it is
-            // collected.
-            conn.Close();
-
             return t;
         }
 
@@ -86,12 +84,12 @@ namespace TradingReference
             da.Fill(tab);
             da.Dispose();
 
+            conn.Close();
+
             if (tab.Rows.Count == 0)
                 throw new Exception("Ticker " + t.Input + " not found in Irregular Tickers");
             if (tab.Rows.Count > 1)
                 throw new Exception("Multiple Tickers found in Irregular Tickers for " + t.Input);
-
-            conn.Close();
 
             return tab.Rows[0]["value"].ToString();
         }
@@ -114,12 +112,12 @@ namespace TradingReference
             da.Fill(tab);
             da.Dispose();
 
+            conn.Close();
+
             if (tab.Rows.Count == 0)
                 throw new Exception("Ticker " + commo + " not found in Irregular Tickers");
             if (tab.Rows.Count > 1)
                 throw new Exception("Multiple Tickers found in Irregular Tickers for " + commo);
-
-            conn.Close();
 
             return tab.Rows[0]["exchange"].ToString();
         }

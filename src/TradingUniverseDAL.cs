@@ -29,6 +29,8 @@ namespace TradingReference
             da.Fill(tab);
             da.Dispose();
 
+            conn.Close();
+
             if(tab.Rows.Count == 0)
                 throw new Exception("Ticker " + t.Input + " not found in Trading Universe");
             if (tab.Rows.Count > 1)
@@ -40,8 +42,6 @@ namespace TradingReference
             // Convert.ToInt32 throws on a null year, so such a row cannot be loaded.
             t.Year = Convert.ToInt32(tab.Rows[0]["year"]);
             t.Month = tab.Rows[0]["month"].ToString();
-
-            conn.Close();
 
             return t;
         }

@@ -32,6 +32,12 @@ namespace TradingReference.Tests
             Assert.Equal("CBT", TradingReferenceDAL.GetExchange("W "));
             Assert.Contains("not found", Assert.Throws<Exception>(() => TradingReferenceDAL.GetExchange("O ")).Message);
             Assert.Contains("Multiple", Assert.Throws<Exception>(() => TradingReferenceDAL.GetExchange("S ")).Message);
+            // A failed lookup gives its connection back.
+            db.WithOneConnection(() =>
+            {
+                Assert.Throws<Exception>(() => TradingReferenceDAL.GetExchange("O "));
+                Assert.Equal("CBT", TradingReferenceDAL.GetExchange("W "));
+            });
         }
 
         [Fact]
@@ -44,6 +50,12 @@ namespace TradingReference.Tests
             Assert.Equal("ZC H5K5", TradingReferenceDAL.GetFidessaIrregularTicker(new Ticker("CH5-CK5 Comdty")));
             Assert.Contains("not found", Assert.Throws<Exception>(() => TradingReferenceDAL.GetFidessaIrregularTicker(new Ticker("CH5 Comdty"))).Message);
             Assert.Contains("Multiple", Assert.Throws<Exception>(() => TradingReferenceDAL.GetFidessaIrregularTicker(new Ticker("CK5 Comdty"))).Message);
+            // A failed lookup gives its connection back.
+            db.WithOneConnection(() =>
+            {
+                Assert.Throws<Exception>(() => TradingReferenceDAL.GetFidessaIrregularTicker(new Ticker("CH5 Comdty")));
+                Assert.Equal("ZC H5K5", TradingReferenceDAL.GetFidessaIrregularTicker(new Ticker("CH5-CK5 Comdty")));
+            });
         }
 
         [Fact]

@@ -32,10 +32,7 @@ namespace TradingReference.Tests
             Trading = prefix + "trading";
             TradingRef = prefix + "tradingRef";
 
-            ApplicationSettingsBase settings = (ApplicationSettingsBase)typeof(Ticker).Assembly
-                .GetType("TradingReference.Properties.Settings").GetProperty("Default").GetValue(null);
-            settings["tradingConnectionString"] = Trading;
-            settings["tradingRefConnectionString"] = TradingRef;
+            Connect(Trading, TradingRef);
 
             foreach (string[] e in new[] { new[] { "CBT", "CM", "America/Chicago" }, new[] { "ICE", "IP", "Europe/London" } })
                 Insert(TradingRef, "tradingReferenceExchange", "code, fidessa_exchange, Timezone", e);
@@ -49,6 +46,27 @@ namespace TradingReference.Tests
             Commodity("W ", "Future", "CBT", "ZW", close: "13:20", fixings: "13:15, close(B Comdty Future)-5, close(B Comdty)");
             Commodity("B ", "Future", "ICE", "B", close: "19:30");
             Commodity("X ", "Future", "NOROW", "X", fixings: "12:00");
+        }
+
+        /// <summary>Points the library's two connection settings at the given strings.</summary>
+        static void Connect(string trading, string tradingRef)
+        {
+            ApplicationSettingsBase settings = (ApplicationSettingsBase)typeof(Ticker).Assembly
+                .GetType("TradingReference.Properties.Settings").GetProperty("Default").GetValue(null);
+            settings["tradingConnectionString"] = trading;
+            settings["tradingRefConnectionString"] = tradingRef;
+        }
+
+        /// <summary>
+        /// Runs the calls with a pool of one connection to each database, so that a call after one
+        /// that left its connection open times out waiting for the pool.
+        /// </summary>
+        public void WithOneConnection(Action calls)
+        {
+            const string one = ";Max Pool Size=1;Connect Timeout=2";
+            Connect(Trading + one, TradingRef + one);
+            try { calls(); }
+            finally { Connect(Trading, TradingRef); }
         }
 
         /// <summary>Inserts one row with parameterized SQL through SqlClient.</summary>

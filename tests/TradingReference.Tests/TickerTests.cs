@@ -34,6 +34,14 @@ namespace TradingReference.Tests
         {
             Exception e = Assert.Throws<Exception>(() => new Ticker("ZZ9 Comdty"));
             Assert.Contains("not found in Trading Universe", e.Message);
+
+            // A lookup that fails in the universe or in the reference tables gives its connection back.
+            db.WithOneConnection(() =>
+            {
+                Assert.Throws<Exception>(() => new Ticker("ZZ9 Comdty"));
+                Assert.Throws<Exception>(() => new Ticker("ZH9", "Comdty", "Future", "Z ", "ZH29", "H", "2029"));
+                Assert.Equal("CM", new Ticker("CH5 Comdty").FidessaExchange);
+            });
         }
 
         [Fact]
