@@ -43,13 +43,13 @@ namespace TradingReference
             }
 
             /// <summary>
-            /// The earlier of the next scheduled open and the next blackout end. First() throws
-            /// when no open after currentTime exists for the key.
+            /// The earlier of the next scheduled open and the next blackout end. When no open after
+            /// currentTime exists for the key, the scheduled open counts as DateTime.MaxValue.
             /// </summary>
             public DateTime NextOpen(string commodity, string extension, string instrument, TimeType t, DateTime currentTime)
             {             
                     TradingHourRow openLimit =  _TradingHoursList.Where(p => p.Commodity == commodity &
-                              p.Extension == extension && p.Instrument == instrument && p.TimeType == t && p.Open > currentTime).OrderBy(p => p.Open).First();
+                              p.Extension == extension && p.Instrument == instrument && p.TimeType == t && p.Open > currentTime).OrderBy(p => p.Open).DefaultIfEmpty(new TradingHourRow { Open = DateTime.MaxValue }).First();
                     IOrderedEnumerable<TradingHourRow> mask = _TradingHoursList.Where(p => p.Commodity == commodity &
                                p.Extension == extension && p.Instrument == instrument && p.TimeType == t && p.MaskEnd!= DateTime.MaxValue && p.MaskEnd > currentTime).OrderBy(p => p.MaskEnd);
                     

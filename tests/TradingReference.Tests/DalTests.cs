@@ -73,6 +73,8 @@ namespace TradingReference.Tests
             Assert.False(open(10.25, day1));
             Assert.False(open(14, day1));
             Assert.True(open(9, day2));
+            // In the last loaded session no open lies ahead, and the market is open.
+            Assert.True(open(9, day2.AddDays(1)));
 
             // A blackout start comes before the close, and its end before the next open.
             Assert.Equal(day1.AddHours(10), hours.NextClose("C ", "Comdty", "Future", TimeType.ELECTRONIC, day1.AddHours(9)));
