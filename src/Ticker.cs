@@ -183,11 +183,8 @@ namespace TradingReference
                 // Example for a spread with legs "H"/2025 and "M"/2025: FIM + "_S" + "H5M5" + "."
                 // + exchange.
                 if (exchange == "TCE")
-                {
-                    string tckr = ticker;
-                    return tckr + separate + instrumenttype + (Leg1.Month).ToString() + (Leg1.Year % 10).ToString() +
+                    return ticker + separate + instrumenttype + (Leg1.Month).ToString() + (Leg1.Year % 10).ToString() +
                            (Leg2.Month).ToString() + (Leg2.Year % 10).ToString() + period + exchange;
-                }
                 else if (exchange == "IP" || exchange == "NB" || exchange == "WP")
                     return ticker + separate + instrumenttype + (Leg1.Month).ToString() + (Leg1.Year % 10).ToString() +
                         (Leg2.Month).ToString() + (Leg2.Year % 10).ToString() + period + exchange;
@@ -196,10 +193,7 @@ namespace TradingReference
                            (Leg1.Year % 10).ToString() + separate + ticker2 + (Leg2.Month).ToString() +
                            (Leg2.Year % 10).ToString() + period + exchange;
                 else if (exchange == "LI" || exchange == "BMD" || exchange == "NL" || exchange == "LP")
-                {
-                    string tck = TradingReferenceDAL.GetFidessaIrregularTicker(this);
-                    return tck;
-                }
+                    return TradingReferenceDAL.GetFidessaIrregularTicker(this);
                 else
                     return ticker + separate + instrumenttype + Leg1.ticker + separate + Leg2.ticker + period + exchange;
             }
@@ -234,10 +228,7 @@ namespace TradingReference
                         if (Commodity == "CP" && Month == "J")
                             return "1FU" + separate + ticker + separate + Year.ToString() + MonthMapping.GetNumericMonthFuture(Month).ToString("00") + period + exchange;
                         else
-                        {
-                            string tckr = ticker;
-                            return tckr + separate + instrumenttype + Month.ToString() + (Year % 10).ToString() + period + exchange;
-                        }
+                            return ticker + separate + instrumenttype + Month.ToString() + (Year % 10).ToString() + period + exchange;
                     }
                     else if (ticker == "GE")
                         return ticker + separate + instrumenttype + Month.ToString() + Year.ToString() + period + exchange;
@@ -273,7 +264,7 @@ namespace TradingReference
                             if (fidessaCode == 1) fidessaCodeYear--;
                             //IPE Flavor
                             return ticker + Month + (Year % 10).ToString() + separate + instrumenttype +
-                                Convert.ToInt32(Strike*Convert.ToDecimal(Math.Pow(Convert.ToDouble(10),
+                                Convert.ToInt32(Strike*Convert.ToDecimal(Math.Pow(10,
                                                                                   Convert.ToDouble(StrikePrecision)))).
                                     ToString() +
                                 MonthMapping.GetMonthOptionPut(mapping) + (fidessaCodeYear % 10).ToString() + period +
@@ -284,7 +275,7 @@ namespace TradingReference
                         return ticker + separate + instrumenttype + Convert.ToInt32(Strike *
                                                                                     Convert.ToDecimal(
                                                                                         Math.Pow(
-                                                                                            Convert.ToDouble(10),
+                                                                                            10,
                                                                                             Convert.ToDouble(
                                                                                                 StrikePrecision)))).
                                                    ToString() +
@@ -298,7 +289,7 @@ namespace TradingReference
                             if (fidessaCode == 1) fidessaCodeYear--;
                             //IPE Flavor
                             return ticker + Month + (Year % 10).ToString() + separate + instrumenttype +
-                                Convert.ToInt32(Strike*Convert.ToDecimal(Math.Pow(Convert.ToDouble(10),
+                                Convert.ToInt32(Strike*Convert.ToDecimal(Math.Pow(10,
                                                                                   Convert.ToDouble(StrikePrecision)))).
                                     ToString() +
                                 MonthMapping.GetMonthOptionCall(mapping) + (fidessaCodeYear % 10).ToString() + period +
@@ -307,7 +298,7 @@ namespace TradingReference
 
                         return ticker + separate + instrumenttype + Convert.ToInt32(Strike *
                                                                            Convert.ToDecimal(
-                                                                               Math.Pow(Convert.ToDouble(10),
+                                                                               Math.Pow(10,
                                                                                         Convert.ToDouble(
                                                                                             StrikePrecision)))) +
                                MonthMapping.GetMonthOptionCall(Month) + (Year % 10).ToString() + period + exchange;
