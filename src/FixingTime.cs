@@ -17,7 +17,6 @@ namespace TradingReference
         private DateTimeOffset CurrentTime { get; set; }
         private Ticker ticker { get; set; }
         private int FixingNumber { get; set; }
-        private TimeSpan DBFixing { get; set; }
         public DateTime NextFixing { get; set; }
         
         /// <summary>
@@ -108,7 +107,7 @@ namespace TradingReference
                     // commodity code, for example "C" becomes "C ".
                     if (refcommo.Length == 1)
                         refcommo = refcommo + " ";
-                    string exchange = tupleElements[1];
+                    string extension = tupleElements[1];
                     string instrument = tupleElements[2];
 
                     // The offset is in minutes after the closing parenthesis. "-5" gives -5 and
@@ -129,7 +128,7 @@ namespace TradingReference
                         minsoffset = Convert.ToDecimal(plusElements[1].Trim());
                     }
 
-                    ParseFixingFromFunction(refcommo, tupleElements[1], tupleElements[2], dbField,
+                    ParseFixingFromFunction(refcommo, extension, instrument, dbField,
                                             Convert.ToDouble(minsoffset));
                 }
             }
