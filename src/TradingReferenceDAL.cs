@@ -29,9 +29,9 @@ namespace TradingReference
             SqlCommand cmd = new SqlCommand("SELECT tradingReferenceCommodity.*,tradingReferenceExchange.fidessa_exchange from tradingReferenceCommodity LEFT OUTER JOIN tradingReferenceExchange ON tradingReferenceCommodity.exchange = tradingReferenceExchange.code WHERE commodity = @commodity AND extension=@extension and instrument=@instrument ", conn);
             // A null key is sent as an empty string, because AddWithValue with a null value leaves
             // the parameter unset and the command fails.
-            cmd.Parameters.AddWithValue("@commodity", (object)commo ?? string.Empty);
-            cmd.Parameters.AddWithValue("@extension", (object)t.Extension ?? string.Empty);
-            cmd.Parameters.AddWithValue("@instrument", (object)t.Instrument ?? string.Empty);
+            cmd.Parameters.AddWithValue("@commodity", commo ?? string.Empty);
+            cmd.Parameters.AddWithValue("@extension", t.Extension ?? string.Empty);
+            cmd.Parameters.AddWithValue("@instrument", t.Instrument ?? string.Empty);
             DataTable tab = new DataTable();
             SqlDataAdapter da = new SqlDataAdapter(cmd);
             da.Fill(tab);
@@ -78,7 +78,7 @@ namespace TradingReference
             conn.Open();
 
             SqlCommand cmd = new SqlCommand("SELECT * from FidessaIrregularTickers WHERE contract = @contract", conn);
-            cmd.Parameters.AddWithValue("@contract", (object)t.ticker ?? string.Empty);
+            cmd.Parameters.AddWithValue("@contract", t.ticker ?? string.Empty);
             DataTable tab = new DataTable();
             SqlDataAdapter da = new SqlDataAdapter(cmd);
             da.Fill(tab);
@@ -106,7 +106,7 @@ namespace TradingReference
             conn.Open();
 
             SqlCommand cmd = new SqlCommand("SELECT * from tradingRefCommodity WHERE commo = @commo", conn);
-            cmd.Parameters.AddWithValue("@commo", (object)commo ?? string.Empty);
+            cmd.Parameters.AddWithValue("@commo", commo ?? string.Empty);
             DataTable tab = new DataTable();
             SqlDataAdapter da = new SqlDataAdapter(cmd);
             da.Fill(tab);

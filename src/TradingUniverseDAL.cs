@@ -20,10 +20,10 @@ namespace TradingReference
             conn.Open();
 
             SqlCommand cmd = new SqlCommand("SELECT * from tblTradingUniverse WHERE contract_onedigit = @contract AND extension=@extension ", conn);
-            cmd.Parameters.AddWithValue("@contract", (object)t.ticker ?? string.Empty);
+            cmd.Parameters.AddWithValue("@contract", t.ticker ?? string.Empty);
             // Instrument and commodity are overwritten from the row, so callers can run
             // FillReferenceData only after this call.
-            cmd.Parameters.AddWithValue("@extension", (object)t.Extension ?? string.Empty);
+            cmd.Parameters.AddWithValue("@extension", t.Extension ?? string.Empty);
             DataTable tab = new DataTable();
             SqlDataAdapter da = new SqlDataAdapter(cmd);
             da.Fill(tab);
